@@ -8,6 +8,6 @@ public class cam : MonoBehaviour
     public Vector3 offset;
   void FixedUpdate ()
     {
-        transform.position = (target.position + offset) * Time.deltaTime;
+        transform.position = target.position + offset;
     }
 }
