@@ -1,0 +1,3 @@
+// Stand-ins for Unity namespaces that the scripts import.
+namespace UnityEngine.EventSystems { }
+namespace UnityEngine.Networking { }
