@@ -24,10 +24,10 @@ public class Host
         opener.button = button; opener.door = door;
         spikes.transform.position = new(330, 1, 0);
         spikes.AddComponent<spikes>().player = player;
-        foreach (var placed in new[] { player, camera, switcher, button, spikes }) placed.SendMessage("Start");
+        foreach (var placed in new[] { player, switcher }) placed.SendMessage("Start");
     }
 
-    // One frame with these keys held; returns the line that Main prints.
+    // One frame with these keys held; returns the line Main prints.
     public string Frame(params string[] keys)
     {
         Input.SetKeys(keys);

@@ -37,7 +37,7 @@ public class player : MonoBehaviour
         }
         if(controller.isGrounded)
          { 
-           moveDirection = new Vector3((test.position.z < 0.3 && test.position.z > -0.3) ?Input.GetAxis("Horizontal") * moveSpeed:0,(test.position.z < 0.3 && test.position.z > -0.3) ? moveDirection.y : 0,-test.position.z * 3);
+           moveDirection = new Vector3((test.position.z < 0.3 && test.position.z > -0.3) ?Input.GetAxis("Horizontal") * moveSpeed:0,0,-test.position.z * 3);
           
             if(Input.GetButtonDown("Jump")){
                 moveDirection.y = jumpForce;

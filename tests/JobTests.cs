@@ -5,7 +5,7 @@ public class JobTests
 {
     readonly Host host = new();
 
-    // "keys*count;...": keys split by ',', each held count frames; returns the last line.
+    // Frames "keys*count;..." (keys split by ','); returns the last line.
     string Run(string frames)
     {
         var line = "";
@@ -23,7 +23,7 @@ public class JobTests
     [InlineData("d,left shift,space", "moving True running True jumping True")]
     [InlineData("d,left shift,space;", "moving False running False jumping False")]
     [InlineData("right*310", "player (315.00, 1.00, -0.95)")]
-    [InlineData("left*125", "player (0.00, 0.00, 0.00)")]
+    [InlineData("*250;left*164", "player (0.00, 0.00, 0.00)")]
     [InlineData("right*251", "player (315.00, 10.00, 1.00) facing 90 camera (49.80, 3.30, -17.40)")]
     [InlineData(";space;", "camera (0.00, 3.49, -17.40)")]
     [InlineData("", "cubeA False cubeB True")]
