@@ -74,9 +74,11 @@ if (!Input.GetKey("space"))
 
 if(controller.transform.position.y<-50){
     controller.transform.position = new Vector3(0f, 0f, 0f);
+    Physics.SyncTransforms();
 }
 if(controller.transform.position.y>0&&controller.transform.position.y<10&&controller.transform.position.x<60&&controller.transform.position.x>50){
     controller.transform.position = new Vector3(315f, 10f, 1f);
+    Physics.SyncTransforms();
 }
 
     }

@@ -8,6 +8,7 @@ public class spikes : MonoBehaviour
          if (col.gameObject.tag == "Player") 
          { 
            player.transform.position = new Vector3(0f,0f,0f);
+           Physics.SyncTransforms();
          }
       
     }

@@ -72,7 +72,7 @@ public class Collision { public GameObject gameObject; }
 
 public static class Time { public static float deltaTime => 0.02f; }
 
-public static class Physics { public static Vector3 gravity => new(0, -9.81f, 0); }
+public static class Physics { public static Vector3 gravity => new(0, -9.81f, 0); public static void SyncTransforms() { } }
 
 public static class Input
 {
