@@ -27,13 +27,13 @@ public class player : MonoBehaviour
     {
         if(Input.GetAxis("Horizontal")>0){
             controller.transform.localRotation = Quaternion.Euler(new Vector3(0, 90, 0));
-        cam.transform.position = new Vector3(controller.transform.position.x,controller.transform.position.y+2.3f,controller.transform.position.z-17.4f);
-         cam.transform.rotation = Quaternion.Euler(new Vector3(0,0,0));
+        cam.position = new Vector3(controller.transform.position.x,controller.transform.position.y+2.3f,controller.transform.position.z-17.4f);
+         cam.rotation = Quaternion.Euler(new Vector3(0,0,0));
         }
         else if(Input.GetAxis("Horizontal")<0){
             controller.transform.localRotation = Quaternion.Euler(new Vector3(0, 270, 0));
-           cam.transform.position = new Vector3(controller.transform.position.x,controller.transform.position.y+2.3f,controller.transform.position.z-17.4f);
-           cam.transform.rotation = Quaternion.Euler(new Vector3(0,0,0));
+           cam.position = new Vector3(controller.transform.position.x,controller.transform.position.y+2.3f,controller.transform.position.z-17.4f);
+           cam.rotation = Quaternion.Euler(new Vector3(0,0,0));
         }
         if(controller.isGrounded)
          { 
