@@ -5,7 +5,7 @@ public class JobTests
 {
     readonly Host host = new();
 
-    // Frames "keys*count;..." (keys split by ','); returns the last line.
+    // "keys*count;...": keys split by ',', each held count frames; returns the last line.
     string Run(string frames)
     {
         var line = "";
